@@ -98,15 +98,15 @@ namespace KoDrawLib.Tests
 			events.OnZoomChanged += Zoom;
 			events.OnSelectObject += Select;
 
-			events.OnZoomChanged -= Zoom;
-			Assert.Equal(1, Raise("OnSelectObject", 1, 2));
 			events.OnSelectObject -= Select;
-			Assert.Equal(0, Raise("OnSelectObject", 1, 2));
+			Assert.Equal(1, Raise("OnZoomChanged", 1, 2));
+			events.OnZoomChanged -= Zoom;
+			Assert.Equal(0, Raise("OnZoomChanged", 1, 2));
 
-			events.OnZoomChanged += Zoom;
+			events.OnSelectObject += Select;
 
-			Assert.Equal(1, Raise("OnZoomChanged", 3, 4));
-			Assert.Equal(new[] { "select 1 2", "zoom 3 4" }, calls);
+			Assert.Equal(1, Raise("OnSelectObject", 3, 4));
+			Assert.Equal(new[] { "zoom 1 2", "select 3 4" }, calls);
 		}
 	}
 }
