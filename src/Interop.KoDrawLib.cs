@@ -57,7 +57,7 @@ namespace KoDrawLib {
                                     236,
                                     80});
             m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmpConnectionPoint);
-            m_ConnectionPoint = ((global::System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            m_ConnectionPoint = tmpConnectionPoint;
             // The list is created only after the connection point is found, so the list and the
             // point are never out of step.
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
@@ -120,7 +120,7 @@ namespace KoDrawLib {
                         // Delegate Equals compares the target and method, so a new delegate built
                         // from the same instance method still matches. Helpers for other events
                         // fail the null check on this field.
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnCreateDemarcateDelegate is not null && helper.m_OnCreateDemarcateDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnCreateDemarcateDelegate is not null && helper.m_OnCreateDemarcateDelegate.Equals(h))) {
                             helperToRemove = helper;
                             // Leaving by break keeps i on the matching index, which RemoveAt then
                             // uses.
@@ -190,7 +190,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnSelectObjectDelegate is not null && helper.m_OnSelectObjectDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnSelectObjectDelegate is not null && helper.m_OnSelectObjectDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -245,7 +245,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnLButtonDownDelegate is not null && helper.m_OnLButtonDownDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnLButtonDownDelegate is not null && helper.m_OnLButtonDownDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -299,7 +299,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnRButtonUPDelegate is not null && helper.m_OnRButtonUPDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnRButtonUPDelegate is not null && helper.m_OnRButtonUPDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -353,7 +353,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnCanvasMovingDelegate is not null && helper.m_OnCanvasMovingDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnCanvasMovingDelegate is not null && helper.m_OnCanvasMovingDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -405,7 +405,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnAddCalcEntityDelegate is not null && helper.m_OnAddCalcEntityDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnAddCalcEntityDelegate is not null && helper.m_OnAddCalcEntityDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -459,7 +459,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnZoomChangedDelegate is not null && helper.m_OnZoomChangedDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnZoomChangedDelegate is not null && helper.m_OnZoomChangedDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -511,7 +511,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnTrackPopuMenuDelegate is not null && helper.m_OnTrackPopuMenuDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnTrackPopuMenuDelegate is not null && helper.m_OnTrackPopuMenuDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -564,7 +564,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnBeginCaptureDelegate is not null && helper.m_OnBeginCaptureDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnBeginCaptureDelegate is not null && helper.m_OnBeginCaptureDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -616,7 +616,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnFinishedCaptureDelegate is not null && helper.m_OnFinishedCaptureDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnFinishedCaptureDelegate is not null && helper.m_OnFinishedCaptureDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -668,7 +668,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnDemarcateChangedDelegate is not null && helper.m_OnDemarcateChangedDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnDemarcateChangedDelegate is not null && helper.m_OnDemarcateChangedDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -719,7 +719,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnCalcResultDelegate is not null && helper.m_OnCalcResultDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnCalcResultDelegate is not null && helper.m_OnCalcResultDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -771,7 +771,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnShowTextEditDelegate is not null && helper.m_OnShowTextEditDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnShowTextEditDelegate is not null && helper.m_OnShowTextEditDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -823,7 +823,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnCalcEntityChangedDelegate is not null && helper.m_OnCalcEntityChangedDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnCalcEntityChangedDelegate is not null && helper.m_OnCalcEntityChangedDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -875,7 +875,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnBeginFullScreenDrawDelegate is not null && helper.m_OnBeginFullScreenDrawDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnBeginFullScreenDrawDelegate is not null && helper.m_OnBeginFullScreenDrawDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -926,7 +926,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnEndFullScreenDrawDelegate is not null && helper.m_OnEndFullScreenDrawDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnEndFullScreenDrawDelegate is not null && helper.m_OnEndFullScreenDrawDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -977,7 +977,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnStartDrawDelegate is not null && helper.m_OnStartDrawDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnStartDrawDelegate is not null && helper.m_OnStartDrawDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -1028,7 +1028,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnEndDrawDelegate is not null && helper.m_OnEndDrawDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnEndDrawDelegate is not null && helper.m_OnEndDrawDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -1079,7 +1079,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnSetFunctionModeDelegate is not null && helper.m_OnSetFunctionModeDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnSetFunctionModeDelegate is not null && helper.m_OnSetFunctionModeDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -1130,7 +1130,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnSetEntityTypeDelegate is not null && helper.m_OnSetEntityTypeDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnSetEntityTypeDelegate is not null && helper.m_OnSetEntityTypeDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -1181,7 +1181,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnZoomChanged2Delegate is not null && helper.m_OnZoomChanged2Delegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnZoomChanged2Delegate is not null && helper.m_OnZoomChanged2Delegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -1232,7 +1232,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnCanvasBeginRotateDelegate is not null && helper.m_OnCanvasBeginRotateDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnCanvasBeginRotateDelegate is not null && helper.m_OnCanvasBeginRotateDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -1284,7 +1284,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnCanvasMoving2Delegate is not null && helper.m_OnCanvasMoving2Delegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnCanvasMoving2Delegate is not null && helper.m_OnCanvasMoving2Delegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -1335,7 +1335,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnCanvasEndRotateDelegate is not null && helper.m_OnCanvasEndRotateDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnCanvasEndRotateDelegate is not null && helper.m_OnCanvasEndRotateDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -1387,7 +1387,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnLButtonDblClkDelegate is not null && helper.m_OnLButtonDblClkDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnLButtonDblClkDelegate is not null && helper.m_OnLButtonDblClkDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -1439,7 +1439,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnCursorPosChangedDelegate is not null && helper.m_OnCursorPosChangedDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnCursorPosChangedDelegate is not null && helper.m_OnCursorPosChangedDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
@@ -1491,7 +1491,7 @@ namespace KoDrawLib {
                 int i = 0;
                 if ((0 < count)) {
                     do {
-                        if ((_DKoDrawEvents_SinkHelper)m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnShowScaleDelegate is not null && helper.m_OnShowScaleDelegate.Equals(h))) {
+                        if (m_aEventSinkHelpers[i] is _DKoDrawEvents_SinkHelper helper && (helper.m_OnShowScaleDelegate is not null && helper.m_OnShowScaleDelegate.Equals(h))) {
                             helperToRemove = helper;
                             break;
                         }
